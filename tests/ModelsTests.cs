@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using GARRALIN.DataInsight.Database.Edx.Contracts;
 using Models.Classification;
+using Models.Example;
 using Models.Profile;
 using Models.Selection;
 using Models.Timeseries.Attributes;
@@ -16,15 +17,6 @@ namespace Models.Tests
 {
     public class ModelsTests
     {
-        private class FrequencyComparer : ListViewCustomComparer<FrequencyAttribute>
-        {
-            public override int Compare(FrequencyAttribute x, FrequencyAttribute y)
-            {
-                int result = SortBy == "Name" ? string.CompareOrdinal(x.Name, y.Name) : x.Value.CompareTo(y.Value);
-                return SortDirection == ListSortDirection.Ascending ? result : -result;
-            }
-        }
-
         private static ClassificationItemModel Item(bool isChecked, params ClassificationItemModel[] children)
         {
             return new ClassificationItemModel { MenuText = "Item", IsChecked = isChecked, Children = children.ToList() };
